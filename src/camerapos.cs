@@ -15,7 +15,7 @@ public class camerapos : MonoBehaviour {
 		// Also skips once the target is destroyed.
 		if (ccpos != null) {
 						// World-space offset; the target's rotation is ignored.
-						gameObject.transform.position = ccpos.gameObject.transform.position + offsetV;
+						gameObject.transform.position = ccpos.transform.position + offsetV;
 				}
 		
 	}

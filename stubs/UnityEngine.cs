@@ -50,7 +50,6 @@ namespace UnityEngine {
 
 	public class GameObject : Object {
 		public Transform transform = new Transform();
-		public GameObject gameObject { get { return this; } }
 	}
 
 	public class MonoBehaviour : Object {
