@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class gettime : MonoBehaviour {
-	private string now_time = null;
 	// Use this for initialization
 	void Start () {
 
@@ -10,7 +9,6 @@ public class gettime : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Rewritten every frame, using the device culture's default date format.
-		now_time = System.DateTime.UtcNow.ToString ();
-		GlovalScripts.now_time = now_time;
+		GlovalScripts.now_time = System.DateTime.UtcNow.ToString ();
 		}
 }
